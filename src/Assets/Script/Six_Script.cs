@@ -1,0 +1,174 @@
+using UnityEngine;
+
+public class Six_Script : MonoBehaviour {
+	public GameObject Particles1;
+	public GameObject Particles2;
+	public GameObject Particles3;
+	public GameObject Particles4;
+	public GameObject[]Arrays;
+	public GameObject[]ImageArray;
+	public GameObject[]LeftRighUpDown;
+	GameObject[]ArrayPosition;
+	public GameObject tempObjectUse;
+
+	int imgNumber=2;
+
+	// Use this for initialization
+	void Awake () 
+	{
+		ArrayPosition = new GameObject[Arrays.Length];
+		
+		for (int i=0; i<Arrays.Length; i++) {
+			ArrayPosition[i] = Instantiate(tempObjectUse,Arrays[i].transform.position,Quaternion.identity) as GameObject;
+		}
+
+		for (int i=2; i<6; i++) {
+			Arrays[i].GetComponent<tk2dButton>().enabled=false;		
+		}
+
+		imgNumber = 2;
+	}
+	void Start () {
+
+		LeftRighUpDown[0].transform.position=new Vector3(-10f,0f,0f);
+		LeftRighUpDown[1].transform.position=new Vector3(10f,0f,0f);
+		LeftRighUpDown[2].transform.position=new Vector3(0f,10f,0f);
+		LeftRighUpDown[3].transform.position=new Vector3(0f,-10f,0f);
+
+		Arrays[0].transform.position=new Vector3 (10f,Arrays[0].transform.position.y,0f);
+	
+		Buttons_Coming ();
+	}
+
+	void Buttons_Coming()
+	{
+		for (int i=2; i<6; i++) {
+			iTween.MoveTo(Arrays[i],iTween.Hash("Position",ArrayPosition[i].transform.position,"time",2f,"delay",i-2f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","Buttons_Coming_Ending","oncompletetarget",gameObject));
+		}
+	}
+
+	void Buttons_Coming_Ending()
+	{
+		GameObject particle=Instantiate(Particles3,Arrays[imgNumber].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+		imgNumber++;
+		if (imgNumber == 5) {
+			Arrays[2].GetComponent<tk2dButton>().enabled=true;		
+		}
+	}
+
+	void Button1()
+	{
+		Arrays [2].AddComponent<Rotation1> ();
+
+
+		GameObject particle=Instantiate(Particles2,Arrays[2].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+
+		Arrays [2].GetComponent<tk2dButton>().enabled=false;		
+
+		iTween.MoveTo(Arrays[6],iTween.Hash("Position",ArrayPosition[6].transform.position,"time",2f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",gameObject));
+	}
+
+	void Button2()
+	{
+		Arrays [3].AddComponent<Rotation1> ();
+
+		GameObject particle=Instantiate(Particles2,Arrays[3].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+
+		Arrays [3].GetComponent<tk2dButton>().enabled=false;
+
+		iTween.MoveTo(Arrays[7],iTween.Hash("Position",ArrayPosition[7].transform.position,"time",2f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",gameObject));
+	}
+
+	void Button3()
+	{
+		Arrays [4].AddComponent<Rotation1> ();
+		
+		GameObject particle=Instantiate(Particles2,Arrays[4].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+
+		Arrays [4].GetComponent<tk2dButton>().enabled=false;
+		
+		iTween.MoveTo(Arrays[8],iTween.Hash("Position",ArrayPosition[8].transform.position,"time",2f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",gameObject));
+	}
+
+	void Button4()
+	{
+		Arrays [5].AddComponent<Rotation1> ();
+		
+		GameObject particle=Instantiate(Particles2,Arrays[5].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+
+		Arrays [5].GetComponent<tk2dButton>().enabled=false;
+		
+		iTween.MoveTo(Arrays[9],iTween.Hash("Position",ArrayPosition[9].transform.position,"time",2f,"delay",1f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",gameObject));
+	}
+
+	public void Tool1()
+	{
+		GameObject.Find("red_image").GetComponent<Thermater>().enabled=true;
+
+		Invoke("Tool11",3f);
+	}
+	void Tool11()
+	{
+	}
+	public void Tool2()
+	{
+		GameObject.Find("heart").GetComponent<Heart_Script>().enabled=true;
+	}
+	public void Tool3()
+	{
+		GameObject.Find("tool3").GetComponent<BloodPressure>().enabled=true;
+	}
+	public void Tool4()
+	{
+		GameObject.Find("tool4").GetComponent<Injection_Animation>().enabled=true;
+	}
+
+	void ImageEffects()
+	{
+		GameObject.Find("tire1").AddComponent<Rotation1>();
+		GameObject.Find("tire2").AddComponent<Rotation1>();
+		GameObject.Find("tire3").AddComponent<Rotation1>();
+		GameObject.Find("tire4").AddComponent<Rotation1>();
+	}
+
+	void Complete_Scene()
+	{
+		iTween.MoveTo(Arrays[0],iTween.Hash("Position",ArrayPosition[0].transform.position,"time",1f,"delay",0f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","Complete_Scene1","oncompletetarget",gameObject));
+	}
+
+	void Complete_Scene1()
+	{
+		GameObject particle=Instantiate(Particles3,ArrayPosition[0].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+	}
+
+	void Button_Next()
+	{
+		GameObject particle=Instantiate(Particles2,Arrays[0].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+		Invoke("Next_Scene",2f);
+	}
+
+	void Next_Scene()
+	{
+		Application.LoadLevel (Application.loadedLevel+1);
+	}
+
+	void Button_Back()
+	{
+		GameObject particle=Instantiate(Particles2,Arrays[1].transform.position,Quaternion.identity)as GameObject;
+		particle.renderer.sortingOrder = 100;
+
+		Invoke("Back_Scene",2f);
+	}
+
+	void Back_Scene()
+	{
+		Application.LoadLevel (Application.loadedLevel-1);
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class Disable_Collider : MonoBehaviour {
+
+	
+	public Collider2D [] Arrays;
+	public int enable_disable;
+	
+	 void Start () 
+	 {
+		if(GetComponentInChildren<Collider2D>())
+		   {
+			
+			   Arrays = this.gameObject.GetComponentsInChildren<Collider2D>();
+			   if(enable_disable==1)
+			    {
+				   for(var i=0;i<Arrays.Length;i++)
+					  {
+				
+					   
+					    Arrays[i].GetComponent<Collider2D>().enabled = true;
+					   }
+			    }
+			   else
+			    {
+			
+				   for(var i=0;i<Arrays.Length;i++)
+					  {
+				
+					    Arrays[i].GetComponent<Collider2D>().enabled = false;
+				
+				    
+					   }
+				
+			    }
+		   }
+		    Invoke("Destory_Script",1);
+	
+	
+	
+	}// method start
+
+	void Destory_Script()
+	{
+		Destroy(this.gameObject.GetComponent<Disable_Collider>());
+	}
+}

@@ -1,0 +1,98 @@
+using UnityEngine;
+
+public class Slctn2 : MonoBehaviour {
+	
+	private bool Button_sound2;
+	private bool Button_sound1;
+	int Animal_Counter = 1;
+
+
+	void Start () {
+
+		iTween.ScaleTo (GameObject.Find ("back_button"), iTween.Hash ("y", 1.3f, "x", 1.3f, "time", 0.5f, "delay", .7f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "onstart", "Player1", "onstarttarget", gameObject, "oncomplete", "Player2", "oncompletetarget", gameObject));
+		
+		iTween.ScaleTo (GameObject.Find ("next_button"), iTween.Hash ("y", 1.3f, "x", 1.3f, "time", 0.5f, "delay", .7f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "onstart", "Player1", "onstarttarget", gameObject, "oncomplete", "Player2", "oncompletetarget", gameObject));
+		
+		iTween.ScaleTo (GameObject.Find ("text"), iTween.Hash ("y", 1.1f, "x", 1f, "time", 0.5f, "delay", 1f, "easetype", iTween.EaseType.easeInCirc, "looptype", iTween.LoopType.pingPong, "onstart", "Player1", "onstarttarget", gameObject, "oncomplete", "Player2", "oncompletetarget", gameObject));
+		
+		iTween.ScaleTo (GameObject.Find ("2"), iTween.Hash ("y", 1.1f, "x", 1f, "time", 0.5f, "delay", 1f, "easetype", iTween.EaseType.easeInCirc, "looptype", iTween.LoopType.pingPong, "onstart", "Player1", "onstarttarget", gameObject, "oncomplete", "Player2", "oncompletetarget", gameObject));
+
+		iTween.MoveTo (GameObject.Find ("cow"), iTween.Hash ("x", 0.25f, "time", 0.5f, "delay", .8f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong, "onstart", "Player1", "onstarttarget", gameObject, "oncomplete", "Player2", "oncompletetarget", gameObject));
+		
+		Button_sound2 = true;
+		Button_sound1 = true;
+
+		GameManager.Instance.farm_number = 1;
+
+		ShowAds.Instance.VisibleAdmobBanner();
+		ShowAds.Instance.ShowChartboost();
+		
+		Invoke ("ShowAdss", 3);
+		
+	}
+
+	void ShowAdss(){
+		ShowAds.Instance.InitializeChartboost ();
+	}
+	
+	void Update () {
+
+	}
+
+	void Next1(){
+
+	}
+
+	void Back () {
+		Debug.Log ("Back button is selected...");
+		
+		GameManager.Instance.farm_number--;
+		
+		if (GameManager.Instance.farm_number < 1) 
+		{
+			GameManager.Instance.farm_number = 5;
+			
+			GameObject.Find ("Button_sound2").GetComponent <AudioSource> ().Play ();
+		}
+		
+		GameObject.Find ("cow").GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("Animal_Counter/" + GameManager.Instance.farm_number);
+		
+		GameObject.Find ("Button_sound2").GetComponent <AudioSource> ().Play ();	
+	}
+	
+	void Next () {
+		Debug.Log ("Next button is selected...");
+		
+		GameManager.Instance.farm_number++;
+		
+		if (GameManager.Instance.farm_number > 5)
+		{
+			GameManager.Instance.farm_number = 1;
+			
+			GameObject.Find ("Button_sound1").GetComponent <AudioSource> ().Play ();
+		}
+		
+		GameObject.Find ("cow").GetComponent<SpriteRenderer> ().sprite = Resources.Load<Sprite> ("Animal_Counter/" + GameManager.Instance.farm_number);
+		
+		GameObject.Find ("Button_sound1").GetComponent <AudioSource> ().Play ();
+	}
+
+	void Farm_number(){
+		if (GameManager.Instance.farm_number == 1) {
+			Application.LoadLevel (7);
+		}
+		else if (GameManager.Instance.farm_number == 2) {
+			Application.LoadLevel (4);
+		}
+		else if (GameManager.Instance.farm_number == 3) {
+			Application.LoadLevel (2);
+		}
+		else if (GameManager.Instance.farm_number == 4) {
+			Application.LoadLevel (5);
+		}
+		else if (GameManager.Instance.farm_number == 5) {
+			Application.LoadLevel (6);
+		}
+	}
+
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class Scale_0 : MonoBehaviour {
+	public float Itween_time;
+	public float Itween_delay;	
+	public int direct_itween = 1;
+	// Use this for initialization
+	void Start () {
+		if(direct_itween == 1)
+		{
+			gameObject.transform.localScale = new Vector3(0, 0, 0);
+			Destory_Complete();
+		}
+		else
+		{
+			iTween.ScaleTo(this.gameObject, iTween.Hash("scale", new Vector3(0, 0, 0) ,
+			                                            "time", Itween_time, "delay", Itween_delay , "oncomplete", "Destory_Complete", "oncompletetarget", this.gameObject));
+		}
+	} 	
+	void Destory_Complete()
+	{
+		Destroy(this.gameObject.GetComponent<Scale_0>());
+	}
+	
+}

@@ -1,0 +1,114 @@
+using UnityEngine;
+
+[RequireComponent(typeof(PolygonCollider2D))]
+
+public class Thermater_Drag : MonoBehaviour 
+{
+	private Vector3 screenPoint;
+	
+	private Vector3 offset;
+	
+	public event System.Action ActionDownEvent;
+	public event System.Action ActionMoveEvent;
+	public event System.Action ActionUpEvent;
+	
+	public static Vector2 setPosOnUP;
+	
+	public GameObject[] Indication;
+	public GameObject[] IndicationPosition;
+	public GameObject[] Rects;
+
+	public GameObject fix_position;
+
+
+	public ParticleSystem shower_particles;
+	
+	void OnMouseDown()
+	{
+		offset = gameObject.transform.position -
+			Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
+		
+		setPosOnUP = gameObject.transform.position;
+		
+		if(audio)
+		{
+			audio.Play();
+		}
+		
+		if(shower_particles)
+		{
+			shower_particles.Play();
+		}
+		
+		if(ActionDownEvent != null)
+		{
+			ActionDownEvent();
+		}
+		
+	}
+	
+	void OnMouseDrag() 
+	{
+		Vector3 pos = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(pos)+offset;
+		gameObject.transform.position = curPosition;
+		
+		if(Rects.Length != 0)
+			{
+				if(curPosition.x > Rects[0].renderer.bounds.min.x)
+				{
+					if(curPosition.x < Rects[0].renderer.bounds.max.x)
+					{
+						if(curPosition.y > Rects[0].renderer.bounds.min.y)
+						{
+							if(curPosition.y < Rects[0].renderer.bounds.max.y)
+							{
+								if(!GameManager.Instance.depthMaskObjectNotInstansited)
+								{
+									//fix to rect
+									gameObject.transform.position = fix_position.transform.position;
+									gameObject.transform.localRotation = fix_position.transform.localRotation;
+									gameObject.transform.localScale = fix_position.transform.localScale;
+								
+									Destroy(gameObject.GetComponent<Thermater_Drag>());
+									GameObject.Find("3rd_Scene").GetComponent<Forth_Script>().Tool1();
+								}
+							}
+						}
+					}
+				}
+			}		
+		
+		if(Application.loadedLevel == 3)
+		{
+			
+		}	
+		
+		if(Application.loadedLevel == 4)
+		{
+			
+		}
+		
+		if(ActionMoveEvent != null)
+		{
+			ActionMoveEvent();
+		}
+		
+	}
+	
+	void OnMouseUp()
+	{
+		Screen.showCursor = true;
+		gameObject.transform.position = setPosOnUP;
+		
+		if(audio) {audio.Stop();}
+		if(shower_particles){shower_particles.Stop();}
+		
+		if(ActionUpEvent != null)
+		{
+			ActionUpEvent();
+		}
+		
+	}
+	
+}

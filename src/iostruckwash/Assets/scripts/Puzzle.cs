@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class Puzzle : MonoBehaviour {
+			 bool Cat_sound,Bg_s;
+	// Use this for initialization
+	void Start () {
+		Cat_sound=true;
+		ShowAds.Instance.HideAdmobBanner ();
+		ShowAds.Instance.ShowChartboost ();
+		Invoke ("ShowAdss",3);
+	}
+	private void ShowAdss()
+	{
+		ShowAds.Instance.InitializeChartboost ();
+	}
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void Next(){
+		Application.LoadLevel (3);
+		GameObject.Find ("Button_sound1").GetComponent<AudioSource> ().Play ();
+	}
+	void Back (){
+		Application.LoadLevel (7);
+		GameObject.Find ("Button_sound2").GetComponent<AudioSource> ().Play ();
+	}
+}
