@@ -51,6 +51,7 @@ namespace Game.Tests
             Heart_Script heart = Obj("heart").AddComponent<Heart_Script>();
             heart.enabled = false;
             heart.coming_out_obj = Obj("pulse");
+            heart.gameObject.AddComponent<AudioSource>();
             tools[2].AddComponent<BloodPressure>().enabled = false;
             Injection_Animation shot = tools[3].AddComponent<Injection_Animation>();
             shot.enabled = false;
@@ -78,6 +79,59 @@ namespace Game.Tests
             Drag(tools[0], 0.3f, 0.2f);
             Assert.Equal(new Vector3(0, 0.5f, 0), tools[0].transform.position);
             Assert.True(GameObject.Find("red_image").GetComponent<Thermater>().enabled);
+        }
+    
+        [Fact]
+        public void ExamTakesEachToolsReadingInTurnThenGoesNext()
+        {
+            BuildExam();
+            Player.Run(6);
+            Click(buttons[1]);
+            Player.Run(3.5f);
+            Near(14, tools[1].transform.position.x);
+
+            Click(buttons[0]);
+            Player.Run(3.5f);
+            Drag(tools[0], 0.3f, 0.2f);
+            Player.Run(2);
+            Near(1, GameObject.Find("mercury").transform.localScale.y);
+            Player.Run(10);
+            Assert.Null(GameObject.Find("mercury"));
+            Near(6.5f, tools[0].transform.position.y);
+
+            Click(buttons[2]);
+            Click(buttons[1]);
+            Player.Run(3.5f);
+            Near(14, tools[2].transform.position.x);
+            Drag(tools[1], 0.3f, 0.2f);
+            Player.Run(2);
+            Assert.True(GameObject.Find("heart").GetComponent<AudioSource>().isPlaying);
+            Player.Run(7);
+            Assert.Null(GameObject.Find("heart"));
+            Near(6.5f, tools[1].transform.position.y);
+
+            Click(buttons[2]);
+            Player.Run(3.5f);
+            Drag(tools[2], 0.3f, 0.2f);
+            Player.Run(4.5f);
+            Assert.False(tools[2].GetComponent<Up>().enabled);
+            Player.Run(3);
+            Near(6.5f, tools[2].transform.position.y);
+
+            Click(buttons[3]);
+            Player.Run(3.5f);
+            Near(10, next.transform.position.x);
+            Drag(tools[3], 0.3f, 0.2f);
+            Assert.True(GameObject.Find("needle").GetComponent<tk2dSpriteAnimator>().Playing);
+            Player.Run(8);
+            Near(6.5f, tools[3].transform.position.y);
+            Near(4, next.transform.position.x);
+
+            Click(next);
+            Player.Run(1.9f);
+            Assert.Equal(0, Application.loadedLevel);
+            Player.Run(0.2f);
+            Assert.Equal(1, Application.loadedLevel);
         }
     }
 }

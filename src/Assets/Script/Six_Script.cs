@@ -114,18 +114,22 @@ public class Six_Script : MonoBehaviour {
 	}
 	void Tool11()
 	{
+		Arrays[3].GetComponent<tk2dButton>().enabled=true;
 	}
 	public void Tool2()
 	{
 		GameObject.Find("heart").GetComponent<Heart_Script>().enabled=true;
+		Arrays[4].GetComponent<tk2dButton>().enabled=true;
 	}
 	public void Tool3()
 	{
 		GameObject.Find("tool3").GetComponent<BloodPressure>().enabled=true;
+		Arrays[5].GetComponent<tk2dButton>().enabled=true;
 	}
 	public void Tool4()
 	{
 		GameObject.Find("tool4").GetComponent<Injection_Animation>().enabled=true;
+		Complete_Scene();
 	}
 
 	void ImageEffects()
