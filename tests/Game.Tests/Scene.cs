@@ -17,6 +17,15 @@ namespace Game.Tests
             Obj("Main Camera", 0, 0).AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
         }
 
+        // Loads the level first, as the game does before the level's objects exist.
+        protected void LoadLevel(int level)
+        {
+            Application.LoadLevel(level);
+            Player.Step(0.02f);
+            built.Clear();
+            Obj("Main Camera", 0, 0).AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+        }
+
         protected GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null)
         {
             GameObject go = new GameObject(name);
@@ -60,12 +69,18 @@ namespace Game.Tests
             Player.Step(0.02f);
         }
 
-        protected static void Drag(GameObject go, float x, float y)
+        protected static void Drag(GameObject go, float x, float y) { Drag(go, new Vector3(x, y, 0)); }
+
+        // Presses on the object, moves the pointer through each stop a frame at a time, releases.
+        protected static void Drag(GameObject go, params Vector3[] stops)
         {
             Player.Press(OnScreen(go.transform.position));
             Player.Step(0.02f);
-            Player.Move(OnScreen(new Vector3(x, y, 0)));
-            Player.Step(0.02f);
+            foreach (Vector3 stop in stops)
+            {
+                Player.Move(OnScreen(stop));
+                Player.Step(0.02f);
+            }
             Player.Release();
             Player.Step(0.02f);
         }
