@@ -11,10 +11,13 @@ namespace Game.Tests
     {
         readonly List<GameObject> built = new List<GameObject>();
 
-        protected Scene()
+        protected Scene() { Restart(); }
+
+        // An empty scene with its camera.
+        protected void Restart()
         {
             Player.Reset();
-            Obj("Main Camera", 0, 0).AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+            NewCamera();
         }
 
         // Loads the level first, as the game does before the level's objects exist.
@@ -22,8 +25,13 @@ namespace Game.Tests
         {
             Application.LoadLevel(level);
             Player.Step(0.02f);
+            NewCamera();
+        }
+
+        void NewCamera()
+        {
             built.Clear();
-            Obj("Main Camera", 0, 0).AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
+            Obj("Main Camera").AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
         }
 
         protected GameObject Obj(string name, float x = 0, float y = 0, GameObject parent = null)
