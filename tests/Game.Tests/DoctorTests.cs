@@ -128,10 +128,7 @@ namespace Game.Tests
             Near(4, next.transform.position.x);
 
             Click(next);
-            Player.Run(1.9f);
-            Assert.Equal(0, Application.loadedLevel);
-            Player.Run(0.2f);
-            Assert.Equal(1, Application.loadedLevel);
+            LoadsAfter(2f, 1);
         }
     }
 }

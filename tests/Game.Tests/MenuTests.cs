@@ -79,10 +79,7 @@ namespace Game.Tests
             Assert.Contains("https://play.google.com/store/apps/details?id=com.WelveTec.AnimalsFarm", output.ToString());
 
             Click(manue.Arrays[0]);
-            Player.Run(1.9f);
-            Assert.Equal(0, Application.loadedLevel);
-            Player.Run(0.2f);
-            Assert.Equal(1, Application.loadedLevel);
+            LoadsAfter(2f, 1);
         }
 
         [Fact]
@@ -146,10 +143,7 @@ namespace Game.Tests
 
             Click(go);
             Assert.NotNull(GameObject.Find("stars(Clone)"));
-            Player.Run(0.9f);
-            Assert.Equal(0, Application.loadedLevel);
-            Player.Run(0.2f);
-            Assert.Equal(4, Application.loadedLevel);
+            LoadsAfter(1f, 4);
         }
 
         [Fact]
@@ -175,10 +169,7 @@ namespace Game.Tests
 
             Click(select.Arrays[2]);
             Assert.Equal(3, GameManager.Instance.imageNumber);
-            Player.Run(1.9f);
-            Assert.Equal(0, Application.loadedLevel);
-            Player.Run(0.2f);
-            Assert.Equal(2, Application.loadedLevel);
+            LoadsAfter(2f, 2);
         }
     }
 }

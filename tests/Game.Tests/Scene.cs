@@ -93,6 +93,15 @@ namespace Game.Tests
             Player.Step(0.02f);
         }
 
+        // The level loads that many seconds later, not before.
+        protected static void LoadsAfter(float seconds, int level)
+        {
+            Player.Run(seconds - 0.1f);
+            Assert.Equal(0, Application.loadedLevel);
+            Player.Run(0.2f);
+            Assert.Equal(level, Application.loadedLevel);
+        }
+
         protected static void Near(float expected, float actual) { Assert.Equal(expected, actual, 2); }
     }
 }
