@@ -112,6 +112,7 @@ namespace Game.Tests
             Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("Pig").transform.localScale);
             Assert.Equal(new Vector3(0, 1, 1), GameObject.Find("Cow").transform.localScale);
 
+            foreach (string animal in Animals) GameObject.Find(animal + "_s").audio.Play();
             Drag(letters[0], 0, -1.5f);
             Assert.Equal(new Vector3(-2, -3, 0), letters[0].transform.position);
             foreach (GameObject letter in letters) Drag(letter, letter.transform.position + new Vector3(0.2f, 3.2f, 0));
