@@ -12,8 +12,6 @@ namespace UnityEngine
         internal bool kept;
         bool activeSelfValue = true;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             objectName = name;

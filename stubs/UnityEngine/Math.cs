@@ -21,7 +21,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
@@ -153,7 +152,6 @@ namespace UnityEngine
 
         public Ray(Vector3 origin, Vector3 direction) { originValue = origin; directionValue = direction.normalized; }
 
-        public Vector3 origin { get { return originValue; } set { originValue = value; } }
         public Vector3 direction { get { return directionValue; } set { directionValue = value.normalized; } }
 
         public Vector3 GetPoint(float distance) { return originValue + directionValue * distance; }
