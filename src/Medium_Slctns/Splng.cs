@@ -12,6 +12,7 @@ public class Splng : MonoBehaviour {
 
 	void Start () {
 		GameManager.Instance.Spelling = 0;
+		Animal_Counter = GameManager.Instance.animal_number;
 
 		Debug.Log (GameManager.Instance.animal_number);
 
@@ -94,6 +95,7 @@ public class Splng : MonoBehaviour {
 
 	void Back () {
 		Debug.Log ("Back button is selected...");
+		GameManager.Instance.Spelling = 0;
 		
 		Animal_Counter--;
 		
@@ -158,6 +160,7 @@ public class Splng : MonoBehaviour {
 	
 	void Next () {
 		Debug.Log ("Next button is selected...");
+		GameManager.Instance.Spelling = 0;
 		
 		Animal_Counter++;
 		

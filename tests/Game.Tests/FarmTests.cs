@@ -80,44 +80,54 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void SpellingTheChosenAnimalSnapsItsLettersAndSaysIt()
+        public void SpellingSaysTheChosenAnimalWhenItsWordIsFinishedAndBrowsesOn()
         {
             LoadLevel(8);
-            GameManager.Instance.animal_number = 4;
+            GameManager.Instance.animal_number = 3;
             GameObject spelling = Obj("Spelling");
             spelling.AddComponent<Splng>();
-            SpriteRenderer picture = Obj("1", 0, 3).AddComponent<SpriteRenderer>();
+            SpriteRenderer picture = Obj("1", -4, -3).AddComponent<SpriteRenderer>();
             foreach (string animal in Animals)
             {
                 Obj(animal, 6, 3);
                 Sound(animal + "_s");
             }
             Obj("back_button", -6, -4);
-            Obj("next_button", 6, -4);
+            GameObject next = Button("next_button", 4, -3, spelling, "Next");
             Sound("Button_sound1");
             Sound("Button_sound2");
-            string[] slots = { "cc", "oo2", "ww", "hh", "oo", "rr", "ss", "ee", "aa", "tt", "ss2", "hh2", "ee1", "ee2", "pp2" };
-            for (int i = 0; i < slots.Length; i++) Obj(slots[i], -8 + 1.1f * i, 5).AddComponent<SpriteRenderer>();
-            GameObject[] letters = new GameObject[3];
-            for (int i = 0; i < 3; i++)
+            string[] slots = { "cc2", "aa", "tt", "pp", "ii", "gg", "cc", "oo2", "ww", "hh", "oo", "rr", "ss", "ee", "ss2", "hh2", "ee1", "ee2", "pp2" };
+            for (int i = 0; i < slots.Length; i++) Obj(slots[i], -4.4f + 1.1f * (i % 9), 3 - 1.5f * (i / 9)).AddComponent<SpriteRenderer>();
+            GameObject[] letters = new GameObject[6];
+            for (int i = 0; i < 6; i++)
             {
-                string letter = "pig".Substring(i, 1);
-                Obj(letter + letter, 2 * i - 2, 0).AddComponent<SpriteRenderer>();
-                letters[i] = Obj(letter, 2 * i - 2, -3);
+                letters[i] = Obj(slots[i].Substring(1), 2 * (i % 3) - 2, -1.5f * (1 + i / 3));
                 letters[i].AddComponent<Drag2>();
             }
             Play();
             Player.Step(0.02f);
-            Assert.Equal("4", picture.sprite.name);
-            Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("Pig").transform.localScale);
-            Assert.Equal(new Vector3(0, 1, 1), GameObject.Find("Cow").transform.localScale);
+            Assert.Equal("3", picture.sprite.name);
+            Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("Cat").transform.localScale);
 
-            foreach (string animal in Animals) GameObject.Find(animal + "_s").audio.Play();
-            Drag(letters[0], 0, -1.5f);
-            Assert.Equal(new Vector3(-2, -3, 0), letters[0].transform.position);
-            foreach (GameObject letter in letters) Drag(letter, letter.transform.position + new Vector3(0.2f, 3.2f, 0));
-            for (int i = 0; i < 3; i++) Assert.Equal(new Vector3(2 * i - 2, 0, 0), letters[i].transform.position);
-            Assert.Equal(3, GameManager.Instance.Spelling);
+            AudioSource cat = GameObject.Find("Cat_s").audio, pig = GameObject.Find("Pig_s").audio;
+            Drag(letters[1], 0, 0);
+            Assert.Equal(new Vector3(0, -1.5f, 0), letters[1].transform.position);
+            for (int i = 0; i < 6; i++)
+            {
+                if (i == 3)
+                {
+                    Assert.True(cat.isPlaying);
+                    Player.Run(2.1f);
+                    Click(next);
+                    foreach (string animal in Animals)
+                        Assert.Equal(new Vector3(animal == "Pig" ? 1 : 0, 1, 1), GameObject.Find(animal).transform.localScale);
+                }
+                Assert.False((i < 3 ? cat : pig).isPlaying);
+                Vector3 slot = GameObject.Find(slots[i]).transform.position;
+                Drag(letters[i], slot + new Vector3(0.2f, 0.2f, 0));
+                Assert.Equal(slot, letters[i].transform.position);
+            }
+            Assert.True(pig.isPlaying);
             Player.Run(2.1f);
             foreach (string animal in Animals)
                 Assert.Equal(animal == "Pig", GameObject.Find(animal + "_s").audio.isPlaying);

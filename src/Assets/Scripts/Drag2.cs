@@ -756,20 +756,20 @@ public class Drag2 : MonoBehaviour {
 				gameObject.transform.position = setPosOnUP;
 			}
 			
-			if(pos_move.x>GameObject.Find("cc").renderer.bounds.min.x && pos_move.x<GameObject.Find("cc").renderer.bounds.max.x
-				&& pos_move.y>GameObject.Find("cc").renderer.bounds.min.y && pos_move.y<GameObject.Find("cc").renderer.bounds.max.y)
+			if(pos_move.x>GameObject.Find("cc2").renderer.bounds.min.x && pos_move.x<GameObject.Find("cc2").renderer.bounds.max.x
+				&& pos_move.y>GameObject.Find("cc2").renderer.bounds.min.y && pos_move.y<GameObject.Find("cc2").renderer.bounds.max.y)
 			{
-				if (gameObject.name=="c")
+				if (gameObject.name=="c2")
 				{
 					Destroy(gameObject.GetComponent("Drag2"));
-					gameObject.transform.localPosition = GameObject.Find("cc").transform.localPosition;
+					gameObject.transform.localPosition = GameObject.Find("cc2").transform.localPosition;
 					GameObject.Find("Spelling").GetComponent<Splng>().Cat();
 					if(Particles)
 					{
 						GameObject clone = Instantiate(Particles,gameObject.transform.position,Quaternion.identity) as GameObject;
 					}
 				}
-			}else if (gameObject.name=="c")
+			}else if (gameObject.name=="c2")
 			{
 				gameObject.transform.position = setPosOnUP;
 			}
