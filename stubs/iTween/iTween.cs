@@ -87,6 +87,9 @@ public class iTween : MonoBehaviour
         if (kind != "rotate" && kind != "rotateby" && kind != "color" && goal is Vector3 v) to = new[] { v.x, v.y, v.z };
         for (int i = 0; i < keys.Length; i++)
             if (args.ContainsKey(keys[i])) to[i] = Number(keys[i], 0) + (kind == "rotateby" ? from[i] : 0);
+        // RotateTo goes the way that is shorter by one turn.
+        if (kind == "rotate")
+            for (int i = 0; i < 3; i++) to[i] += Math.Abs(to[i] - from[i]) > 180 ? Math.Sign(from[i] - to[i]) * 360 : 0;
         nodes = new[] { from, to };
         if (kind == "move" && args.ContainsKey("path"))
         {

@@ -181,7 +181,16 @@ namespace Game.Tests
             GameObject button = Button("ball_button", 0, -4, scene, "Ball_1");
             Play();
 
-            Player.Run(1);
+            // The tail wags 7 degrees back and forth.
+            float least = 0;
+            for (int i = 0; i < 50; i++)
+            {
+                Player.Step(0.02f);
+                float z = (GameObject.Find("tail").transform.eulerAngles.z + 180) % 360 - 180;
+                Assert.InRange(z, -7.01f, 7.01f);
+                least = System.Math.Min(least, z);
+            }
+            Near(-7, least);
             Assert.InRange(GameObject.Find("tongue").transform.localScale.y, 1.01f, 1.8f);
             Assert.NotEqual(0, GameObject.Find("face").transform.eulerAngles.z);
             Assert.Equal(Quaternion.identity, GameObject.Find("hand_right").transform.rotation);
