@@ -153,7 +153,6 @@ public class Splng : MonoBehaviour {
 			GameObject.Find ("Cat").transform.localScale = new Vector3(0,1,1);
 			GameObject.Find ("Pig").transform.localScale = new Vector3(0,1,1);
 			GameObject.Find ("Sheep").transform.localScale = new Vector3(1,1,1);
-			Application.LoadLevel(9);
 		}
 
 	}

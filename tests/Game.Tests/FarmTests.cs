@@ -92,7 +92,7 @@ namespace Game.Tests
                 Obj(animal, 6, 3);
                 Sound(animal + "_s");
             }
-            Obj("back_button", -6, -4);
+            GameObject back = Button("back_button", -6, -4, spelling, "Back");
             GameObject next = Button("next_button", 4, -3, spelling, "Next");
             Sound("Button_sound1");
             Sound("Button_sound2");
@@ -131,6 +131,11 @@ namespace Game.Tests
             Player.Run(2.1f);
             foreach (string animal in Animals)
                 Assert.Equal(animal == "Pig", GameObject.Find(animal + "_s").audio.isPlaying);
+
+            for (int press = 0; press < 4; press++) Click(back);
+            Assert.Equal(8, Application.loadedLevel);
+            Assert.Equal("5", picture.sprite.name);
+            Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("Sheep").transform.localScale);
         }
 
         [Fact]
