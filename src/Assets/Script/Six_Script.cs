@@ -52,7 +52,7 @@ public class Six_Script : MonoBehaviour {
 		GameObject particle=Instantiate(Particles3,Arrays[imgNumber].transform.position,Quaternion.identity)as GameObject;
 		particle.renderer.sortingOrder = 100;
 		imgNumber++;
-		if (imgNumber == 5) {
+		if (imgNumber == 6) {
 			Arrays[2].GetComponent<tk2dButton>().enabled=true;		
 		}
 	}

@@ -45,7 +45,7 @@ public class Forth_Script : MonoBehaviour {
         image.renderer.sortingOrder = 100;
 
         imgNumber++;
-        if(imgNumber==5)
+        if(imgNumber==6)
         {
             Arrays[2].GetComponent<tk2dButton>().enabled = true;
         }
