@@ -26,6 +26,7 @@ namespace Game.Tests
             up.enabled = false;
             up.coming_out_obj = tool;
             up.itween_y = 6;
+            up.Itween_time = 1;
             Particles_Run run = tool.AddComponent<Particles_Run>();
             run.enabled = false;
             run.Particles1 = bubbles;

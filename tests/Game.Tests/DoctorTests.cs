@@ -29,6 +29,7 @@ namespace Game.Tests
                 Up up = tools[i].AddComponent<Up>();
                 up.enabled = false;
                 up.coming_out_obj = tools[i];
+                up.Itween_time = 1;
                 up.itween_y = 6;
             }
             GameObject[] rects = { patient };

@@ -14,7 +14,7 @@ public class Up : MonoBehaviour
 	{
 		iTween.MoveTo(coming_out_obj, iTween.Hash("x", (coming_out_obj.transform.position.x + itween_x),
 		                                          "y", (gameObject.transform.position.y + itween_y),
-		                                          "time", 1.0f,
+		                                          "time", Itween_time,
 		                                          "delay", Itween_delay,
                                                   "easetype",iTween.EaseType.easeInBack,
 		                										       "oncomplete", "Process",
