@@ -109,7 +109,7 @@ namespace Game.Tests
         [InlineData(typeof(Puzzle2), 5, 3)]
         [InlineData(typeof(Puzzle3), 6, 4)]
         [InlineData(typeof(Puzzle4), 7, 5)]
-        [InlineData(typeof(Puzzle5), 2, 10)]
+        [InlineData(typeof(Puzzle5), 2, 6)]
         public void PuzzleScreensHideTheBannerAndLoadTheirNeighbours(Type screenType, int next, int back)
         {
             foreach (var (action, level) in new[] { ("Next", next), ("Back", back) })

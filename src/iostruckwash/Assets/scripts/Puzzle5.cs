@@ -22,7 +22,7 @@ public class Puzzle5 : MonoBehaviour {
 		GameObject.Find ("Button_sound1").GetComponent<AudioSource> ().Play ();
 	}
 	void Back (){
-		Application.LoadLevel (10);
+		Application.LoadLevel (6);
 		GameObject.Find ("Button_sound2").GetComponent<AudioSource> ().Play ();
 	}
 }
