@@ -30,12 +30,11 @@ public class CollissionScript : MonoBehaviour
 	void OnTriggerEnter2D (Collider2D other) 
 	{
 	  
-	  collisionCounter ++;
-	  
 	  if(check_component)
 	  {
 	  	if(other.gameObject.transform.IsChildOf(check_component.transform))
 		  {
+			  collisionCounter ++;
 			
 				iTween.ColorTo(other.gameObject, iTween.Hash("a",Alpha_Value,"time",itween_time,"delay",itween_delay,"oncomplete","not","oncompletetarget",this.gameObject));
 					 Destroy(other);

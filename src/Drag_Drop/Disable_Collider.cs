@@ -18,7 +18,7 @@ public class Disable_Collider : MonoBehaviour {
 					  {
 				
 					   
-					    Arrays[i].GetComponent<Collider2D>().enabled = true;
+					    Arrays[i].enabled = true;
 					   }
 			    }
 			   else
@@ -27,7 +27,7 @@ public class Disable_Collider : MonoBehaviour {
 				   for(var i=0;i<Arrays.Length;i++)
 					  {
 				
-					    Arrays[i].GetComponent<Collider2D>().enabled = false;
+					    Arrays[i].enabled = false;
 				
 				    
 					   }

@@ -27,12 +27,11 @@ public class DustBin_Script : MonoBehaviour
 	void OnTriggerEnter2D (Collider2D other) 
 	{
 	  
-	  collisionCounter ++;
-	  
 	  if(check_component)
 	  {
 	  	if(other.gameObject.transform.IsChildOf(check_component.transform))
 		  {
+				collisionCounter ++;
 				this.gameObject.transform.position = spade_fix_position.transform.position;
 				iTween.MoveTo(this.gameObject, iTween.Hash("z",32.03f,"time",1f,"delay",0.5f,"easetype", iTween.EaseType.easeInBack,"oncomplete","Process","oncompletetarget",this.gameObject));
 				check_component.AddComponent<Enable_Collider>();

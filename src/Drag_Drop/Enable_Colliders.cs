@@ -19,7 +19,7 @@ public class Enable_Collider : MonoBehaviour
 					  {
 				
 					   
-					    Arrays[i].GetComponent<Collider2D>().enabled = true;
+					    Arrays[i].enabled = true;
 					   }
 			    }
 			   else
@@ -28,7 +28,7 @@ public class Enable_Collider : MonoBehaviour
 				   for(var i=0;i<Arrays.Length;i++)
 					  {
 				
-					    Arrays[i].GetComponent<Collider2D>().enabled = false;
+					    Arrays[i].enabled = false;
 				
 				    
 					   }
