@@ -11,7 +11,7 @@ public class JallyEffect : MonoBehaviour {
 		iTween.ScaleTo(this.gameObject, iTween.Hash("x",this.gameObject.transform.localScale.x + ScaleEffectX,
 		                                            "y",this.gameObject.transform.localScale.y + ScaleEffectY,
 		                                            "time",time,"easeType", iTween.EaseType.easeInOutBounce,"looptype",iTween.LoopType.pingPong));
-		iTween.RotateTo( this.gameObject, iTween.Hash("z",this.gameObject.transform.localScale.z + RotateEffectZ, 
+		iTween.RotateTo( this.gameObject, iTween.Hash("z",this.gameObject.transform.eulerAngles.z + RotateEffectZ, 
 		                                              "time",time,"easeType", iTween.EaseType.easeInOutBack,"looptype",iTween.LoopType.pingPong));
 	}
 	
