@@ -7,7 +7,7 @@ public class Bp_Drag : MonoBehaviour
 	
 	private Vector3 screenPoint;
 	private Vector3 offset;
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	public  GameObject[] Indication;
 	public  GameObject[] IndicationPosition;
 	public  GameObject[] Rects;

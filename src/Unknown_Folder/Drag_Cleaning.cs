@@ -9,7 +9,7 @@ public class Drag_Cleaning : MonoBehaviour
     public event System.Action ActionDownEvent;
     public event System.Action ActionMoveEvent;
     public event System.Action ActionUpEvent;
-	public static Vector2 setPosOnUP;	
+	public static Vector3 setPosOnUP;	
 	public GameObject[] Indication;
 	public GameObject[] IndicationPosition;
 	public GameObject[] Rects;

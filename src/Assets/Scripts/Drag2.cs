@@ -6,7 +6,7 @@ public class Drag2 : MonoBehaviour {
 	private Vector3 screenPoint;
 	private Vector3 offset;
 	//都寫入static屬性，讓其他script呼叫
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	public static Vector2 setScale;
 	public static int sortingOrder;
 	

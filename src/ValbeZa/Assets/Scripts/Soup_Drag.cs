@@ -13,7 +13,7 @@ public class Soup_Drag : MonoBehaviour
 	public event System.Action ActionMoveEvent;
 	public event System.Action ActionUpEvent;
 	
-	public static Vector2 setPosOnUP;
+	public static Vector3 setPosOnUP;
 	
 	public GameObject[] Indication;
 	public GameObject[] IndicationPosition;
