@@ -72,8 +72,7 @@ public class Drag2 : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-		float ppp= Input.mousePosition.x;
-		Vector3 CurPos = new Vector3(ppp,Input.mousePosition.y,screenPoint.z);
+		Vector3 CurPos = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z);
 		Vector3 pos_move = Camera.main.ScreenToWorldPoint(CurPos) + offset;
 		
 		if( Application.loadedLevel == 2)
@@ -1008,8 +1007,7 @@ public class Drag2 : MonoBehaviour {
 		}
 		if(arrowSelf_position)
 		{
-			float arrow_x = arrowSelf_position.position.x;
-			downArrow(arrow_x,arrowSelf_position.position.y);
+			downArrow(arrowSelf_position.position.x,arrowSelf_position.position.y);
 		}
 		if (ActionUpEvent != null)
 			ActionUpEvent();
