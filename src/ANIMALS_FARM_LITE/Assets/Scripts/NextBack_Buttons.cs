@@ -18,7 +18,7 @@ public class NextBack_Buttons : MonoBehaviour {
     {
         if(Particles)
         {
-            GameObject image = Instantiate(Particles, gameObject.transform.position, Quaternion.identity)as GameObject;
+            GameObject particle = Instantiate(Particles, gameObject.transform.position, Quaternion.identity)as GameObject;
         }
         Invoke("Next_Scene",press_Delay);
     }

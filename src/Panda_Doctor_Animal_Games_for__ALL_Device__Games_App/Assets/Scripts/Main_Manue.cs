@@ -23,11 +23,11 @@ public class Main_Manue : MonoBehaviour {
 	}
     void Coming_Buttons1()
     {
-        GameObject image = Instantiate(Particles4, GameObject.Find("name").transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder=100;
+        GameObject particle = Instantiate(Particles4, GameObject.Find("name").transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder=100;
 
-        GameObject image1 = Instantiate(Particles1, GameObject.Find("name").transform.position, Quaternion.identity)as GameObject;
-        image1.renderer.sortingOrder=100;
+        GameObject particle1 = Instantiate(Particles1, GameObject.Find("name").transform.position, Quaternion.identity)as GameObject;
+        particle1.renderer.sortingOrder=100;
 
         GameObject.Find("name").AddComponent<LeftArrowEffect>();
         iTween.MoveTo(Arrays[0],iTween.Hash("Position",ArrayPosition[0].transform.position,"time",2,"delay",1,"easeType",iTween.EaseType.easeOutBounce
@@ -35,28 +35,28 @@ public class Main_Manue : MonoBehaviour {
     }
     void Coming_Buttons2()
     {
-        GameObject image = Instantiate(Particles3, Arrays[0].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder=100;
+        GameObject particle = Instantiate(Particles3, Arrays[0].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder=100;
         iTween.MoveTo(Arrays[1],iTween.Hash("Position",ArrayPosition[1].transform.position,"time",2,"delay",1,"easeType",iTween.EaseType.easeOutBounce
 														  ,"OnComplete","Coming_Buttons3","OnCompleteTarget",this.gameObject));
     }
     void Coming_Buttons3()
     {
-        GameObject image = Instantiate(Particles3, Arrays[1].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder=100;
+        GameObject particle = Instantiate(Particles3, Arrays[1].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder=100;
         iTween.MoveTo(Arrays[2],iTween.Hash("Position",ArrayPosition[2].transform.position,"time",2,"delay",1,"easeType",iTween.EaseType.easeOutBounce
 														  ,"OnComplete","Coming_Buttons4","OnCompleteTarget",this.gameObject));
     }
     void Coming_Buttons4()
     {
-        GameObject image = Instantiate(Particles3, Arrays[2].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder=100;
+        GameObject particle = Instantiate(Particles3, Arrays[2].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder=100;
 
     }
     void PlayGame()
     {
-        GameObject image = Instantiate(Particles2, Arrays[0].transform.position, Quaternion.identity)as GameObject;
-        Destroy(image,2);
+        GameObject particle = Instantiate(Particles2, Arrays[0].transform.position, Quaternion.identity)as GameObject;
+        Destroy(particle,2);
         Invoke("NextScene",2);
     }
     void NextScene()

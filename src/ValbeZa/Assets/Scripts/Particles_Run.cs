@@ -10,7 +10,7 @@ public class Particles_Run : MonoBehaviour
 	{
 		if(Particles1)
 		{
-			GameObject d = Instantiate(Particles1, Position1.transform.position,
+			GameObject particles = Instantiate(Particles1, Position1.transform.position,
 			                                       Quaternion.identity) as GameObject;	
 			
 		}

@@ -47,7 +47,7 @@ public class Shower_Drag : MonoBehaviour
 
 		if(Particles)
 		{
-			GameObject d = Instantiate(Particles, gameObject.transform.position,
+			GameObject particles = Instantiate(Particles, gameObject.transform.position,
 			                                      Quaternion.identity) as GameObject;
 		}
 		

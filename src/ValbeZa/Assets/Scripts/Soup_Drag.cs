@@ -41,7 +41,7 @@ public class Soup_Drag : MonoBehaviour
 
 		if(Particles)
 		{
-			GameObject d = Instantiate(Particles, gameObject.transform.position, 
+			GameObject particles = Instantiate(Particles, gameObject.transform.position, 
 			                               				  Quaternion.identity) as GameObject;
 		}
 		

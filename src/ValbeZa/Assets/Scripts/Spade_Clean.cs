@@ -60,10 +60,10 @@ public class Spade_Clean : MonoBehaviour
 		
 		if(Particles) 
 		{ 
-			GameObject d = Instantiate(Particles, other.gameObject.transform.position,
+			GameObject particles = Instantiate(Particles, other.gameObject.transform.position,
 			                                            Quaternion.identity) as GameObject;
 			
-			d.renderer.sortingOrder = 100;
+			particles.renderer.sortingOrder = 100;
 		}
 		
 		if(collisionCounter == CollisionCounterLimit)

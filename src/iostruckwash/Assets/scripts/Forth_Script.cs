@@ -41,8 +41,8 @@ public class Forth_Script : MonoBehaviour {
     }
     void Buttons_Coming_Ending()
     {
-        GameObject image = Instantiate(Particles3, Arrays[imgNumber].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles3, Arrays[imgNumber].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
 
         imgNumber++;
         if(imgNumber==6)
@@ -54,8 +54,8 @@ public class Forth_Script : MonoBehaviour {
     {
         Arrays[2].AddComponent<Rotation1>();
 
-        GameObject image = Instantiate(Particles2, Arrays[2].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[2].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Arrays[2].GetComponent<tk2dButton>().enabled = false;
         iTween.MoveTo(Arrays[6], iTween.Hash("Position",ArrayPosition[6].transform.position,"time",2,"delay",1,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",this.gameObject));
     }
@@ -63,8 +63,8 @@ public class Forth_Script : MonoBehaviour {
     {
         Arrays[3].AddComponent<Rotation1>();
 
-        GameObject image = Instantiate(Particles2, Arrays[3].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[3].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Arrays[3].GetComponent<tk2dButton>().enabled = false;
         iTween.MoveTo(Arrays[7], iTween.Hash("Position",ArrayPosition[7].transform.position,"time",2,"delay",1,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",this.gameObject));
     }
@@ -72,8 +72,8 @@ public class Forth_Script : MonoBehaviour {
     {
         Arrays[4].AddComponent<Rotation1>();
 
-        GameObject image = Instantiate(Particles2, Arrays[4].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[4].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Arrays[4].GetComponent<tk2dButton>().enabled = false;
         iTween.MoveTo(Arrays[8], iTween.Hash("Position",ArrayPosition[8].transform.position,"time",2,"delay",1,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",this.gameObject));
     }
@@ -81,8 +81,8 @@ public class Forth_Script : MonoBehaviour {
     {
         Arrays[5].AddComponent<Rotation1>();
 
-        GameObject image = Instantiate(Particles2, Arrays[5].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[5].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Arrays[5].GetComponent<tk2dButton>().enabled = false;
         iTween.MoveTo(Arrays[9], iTween.Hash("Position",ArrayPosition[9].transform.position,"time",2,"delay",1,"easetype",iTween.EaseType.easeOutBounce,"oncomplete","not","oncompletetarget",this.gameObject));
     }
@@ -124,13 +124,13 @@ public class Forth_Script : MonoBehaviour {
     }
     void Complete_Scene1()
     {
-        GameObject image = Instantiate(Particles3, ArrayPosition[0].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles3, ArrayPosition[0].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
     }
     void Button_Next()
     {
-        GameObject image = Instantiate(Particles2, Arrays[0].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[0].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Invoke("Next_Scene",2);
     }
     void Next_Scene()
@@ -139,8 +139,8 @@ public class Forth_Script : MonoBehaviour {
     }
     void Button_Back()
     {
-        GameObject image = Instantiate(Particles2, Arrays[1].transform.position, Quaternion.identity)as GameObject;
-        image.renderer.sortingOrder = 100;
+        GameObject particle = Instantiate(Particles2, Arrays[1].transform.position, Quaternion.identity)as GameObject;
+        particle.renderer.sortingOrder = 100;
         Invoke("Back_Scene",2);
     }
     void Back_Scene()
