@@ -15,7 +15,7 @@ public class Main_Manue : MonoBehaviour {
             ArrayPosition[a]=Instantiate(tempObjectUse,Arrays[a].transform.position,Quaternion.identity)as GameObject;
         }
         Arrays[0].transform.localPosition=new Vector2(Arrays[0].transform.position.x,Arrays[0].transform.position.y+10);
-        Arrays[1].transform.localPosition=new Vector2(Arrays[1].transform.position.x+-10, Arrays[1].transform.position.y);
+        Arrays[1].transform.localPosition=new Vector2(Arrays[1].transform.position.x-10, Arrays[1].transform.position.y);
         Arrays[2].transform.localPosition=new Vector2(Arrays[2].transform.position.x+10, Arrays[2].transform.position.y);
 
         iTween.ScaleTo(GameObject.Find("name"),iTween.Hash("x",1,"y",1,"time",3,"delay",0.5f,"easeType",iTween.EaseType.linear 
